@@ -10,7 +10,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using BMS.Common;
-using BMS.Database;
 using BMS.Entity;
 using static BMS.Common.EnumObj;
 

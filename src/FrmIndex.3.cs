@@ -1,37 +1,23 @@
 using BMS.Common;
-using BMS.Common.EnumObj;
+using static BMS.Common.EnumObj;
 using BMS.Entity;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using static BMS.Common.AppEventObj;
-using BMS.Common.Comms.Commands;
-using BMS.Entity.Sql;
-using BMS.Common.Comms;
 using BMS.Properties;
 using ControlsX;
 using System.CodeDom.Compiler;
 using System.Reflection.Emit;
 using System.Net.Sockets;
-using DevComponents.Editors;
-using DevComponents.Editors.DateTimeAdv;
 using System.Configuration;
 using DevComponents.DotNetBar;
-using BMS.Factory;
-using BMS.Factory.Borads.Comm;
 using System.Media;
-using DevComponents.DotNetBar.Metro;
 using System.IO;
-using static System.Net.Mime.MediaTypeNames;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement.StartPanel;
 using NPOI.Util;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using NPOI.SS.Formula.Atp;
 using System.Drawing.Text;
-using static BMS.Common.Comms.Commands.PackStatusCommand;
 using static BMS.Common.PubicMethod;
 
 namespace BMS.WinForm
@@ -779,6 +765,7 @@ namespace BMS.WinForm
                 // The port name and baud rate can only be set while the port is closed.
                 // OpenOrClosePort disables both combos while it is open.
                 CmmSerialPort.PortName = com;
+                Baudrate = int.Parse(cmbBaudRate.Text);
                 CmmSerialPort.BaudRate = Baudrate;
                 CmmSerialPort.Open();
 

@@ -4,11 +4,7 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using BMS.Common;
 using BMS.Entity;
-using BMS.Common.EnumObj;
-using BMS.WinForm.CtlForm;
-using BMS.Common.IniParser;
-using BMS.WinForm.CheckPart;
-using BMS.Common.CommBase;
+using static BMS.Common.EnumObj;
 
 namespace BMS.WinForm
 {

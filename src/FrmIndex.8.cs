@@ -8,10 +8,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Aspose.Cells;
 using BMS.Common;
-using BMS.Common.EnumObj;
-using BMS.Dal;
+using static BMS.Common.EnumObj;
 using BMS.Entity;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -332,7 +330,7 @@ namespace BMS.WinForm
             NPOI.SS.UserModel.ICellStyle cellStyle2 = workbook.CreateCellStyle();
             cellStyle2.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
             cellStyle2.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.Center;
-            cellStyle2.FillBackgroundColor = NPOI.HSSF.Util.HSSFColor.RED.index;
+            cellStyle2.FillBackgroundColor = NPOI.HSSF.Util.HSSFColor.Red.Index;
             for (int i = 0; i < lstVwStore.Items.Count; i++)
             {
                 //Excel创建一行数据的步骤：
@@ -553,9 +551,6 @@ namespace BMS.WinForm
             const ushort startAddr = 31;
             ManualRegisters_Read(startAddr, 1,AddrShow);
         }
-
-        ToolTip _toolTip1;
-        int _x = 0;
 
         public void RangeTextBox_MouseLeave(object sender, EventArgs e)
         {

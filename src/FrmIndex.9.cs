@@ -5,10 +5,7 @@ using System.IO;
 using System.Resources;
 using System.Windows.Forms;
 using BMS.Common;
-using BMS.Common.EnumObj;
-using BMS.Common.CommClass;
-using BMS.Common.DataModel;
-using BMS.DbFactory;
+using static BMS.Common.EnumObj;
 using System.Data.SQLite;
 using ControlsX;
 

@@ -1,7 +1,5 @@
-using BMS.BLL;
-using BMS.BLL.ModelBLL;
 using BMS.Common;
-using BMS.Common.EnumObj;
+using static BMS.Common.EnumObj;
 using ControlsX;
 using DevComponents.DotNetBar;
 using System;

@@ -1,11 +1,7 @@
 using System.Threading;
 using System.Windows.Forms;
 using System.IO.Ports;
-using BMS.BLL;
-using BMS.Model;
 using Microsoft.Win32;
-using BMS.Tool;
-using BMS.Inter;
 using ControlsX;
 using NPOI.SS.UserModel;
 

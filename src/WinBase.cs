@@ -1,5 +1,5 @@
 using BMS.Common;
-using BMS.Common.EnumObj;
+using static BMS.Common.EnumObj;
 using BMS.Properties;
 using System.Collections.Generic;
 using System.Drawing;

@@ -518,7 +518,7 @@ namespace BMS.Common
         /// </summary>
         /// <param name="errorCode"></param>
         /// <returns></returns>
-        public static string GetMsgByErrorCode(byte? errorCode)
+        public static string GetMsgByErrorCode(this byte? errorCode)
         {
             string msg = "";
 
@@ -658,7 +658,7 @@ namespace BMS.Common
         /// 清除ListView的行
         /// </summary>
         /// <param name="listViewNf"></param>
-        public static void ListViewClear(ListViewX listViewNf)
+        public static void ListViewClear(this ListViewX listViewNf)
         {
             if (listViewNf.InvokeRequired)
             {
@@ -680,7 +680,7 @@ namespace BMS.Common
         /// </summary>
         /// <param name="ctrl"></param>
         /// <param name="isVisible"></param>
-        public static void SetCtrlVisible(Control ctrl, bool isVisible)
+        public static void SetCtrlVisible(this Control ctrl, bool isVisible)
         {
             if (ctrl.InvokeRequired)
             {
@@ -699,7 +699,7 @@ namespace BMS.Common
         /// </summary>
         /// <param name="ctrl"></param>
         /// <param name="bl"></param>
-        public static void SetControlEnabled(Control ctrl, bool bl)
+        public static void SetControlEnabled(this Control ctrl, bool bl)
         {
             if (ctrl.InvokeRequired)
             {
