@@ -96,6 +96,16 @@ namespace BMS.Tests
             SaveState();
         }
 
+        /// <summary>Adds a device at another address, a copy of the first one with its own SN.</summary>
+        public void AddDevice(int address, string sn)
+        {
+            var devices = ((object[])_state["devices"]).ToList();
+            var device = new Dictionary<string, object>((Dictionary<string, object>)devices[0]) { ["address"] = address, ["sn"] = sn };
+            devices.Add(device);
+            _state["devices"] = devices.ToArray();
+            SaveState();
+        }
+
         private void SaveState()
         {
             File.WriteAllText(StatePath + ".tmp", _json.Serialize(_state));
@@ -191,7 +201,7 @@ namespace BMS.Tests
 
         #region port and monitoring
 
-        /// <summary>Opens the device's port at the given baud rate (closed first if open).</summary>
+        /// <summary>Opens the device's port at the given baud rate (closed first if open), polling address 1 every second.</summary>
         public void OpenPort(string baud = "9600")
         {
             ClosePort();
@@ -201,6 +211,11 @@ namespace BMS.Tests
                 Call("LoadComs");
                 com.SelectedItem = Port;
                 Get<ComboBox>("cmbBaudRate").SelectedItem = baud;
+                Get<ComboBox>("cmbxAdrFrom").SelectedIndex = 1;
+                Get<ComboBox>("cmbxAdrTo").SelectedIndex = 0;
+                Get<ComboBox>("cmbxAdrShow").SelectedIndex = 0;
+                Get<ComboBox>("cmbxInterval").SelectedIndex = 0;
+                Get<CheckBox>("chkIsPolling").Checked = false;
             });
             Click("btnOpenClose");
             Assert.True(Ui(() => Form.CmmSerialPort.IsOpen), "the port did not open");
@@ -211,9 +226,16 @@ namespace BMS.Tests
             if (Ui(() => Form.CmmSerialPort.IsOpen)) Click("btnOpenClose");
         }
 
-        /// <summary>Opens the port (monitoring starts with it) and waits for the shown address's data.</summary>
-        public void StartMonitoring()
+        /// <summary>
+        /// The device in the sample state changed by <paramref name="change"/>, the port opened (monitoring
+        /// starts with it) and the shown address's data on the home page.
+        /// </summary>
+        public void StartMonitoring(Action<Dictionary<string, object>, Dictionary<string, object>> change = null)
         {
+            ClosePort();
+            ResetState();
+            if (change != null) SetState(change);
+            Ui(() => Get<Label>("lblVersion").Text = "");
             OpenPort();
             Assert.True(WaitFor(() => Text("lblVersion").StartsWith("V"), 30000), "no monitoring data shown");
         }

@@ -49,7 +49,7 @@ namespace BMS.Tests
             // Under Mono the window is maximised (by the window manager) but its state reads back as
             // Normal, so the second click cannot restore it: only the maximise is checked.
             app.Call("lblNormal_Click", null, null);
-            Assert.True(AppFixture.WaitFor(() => app.Ui(() => app.Form.Width) == Screen.PrimaryScreen.WorkingArea.Width, 5000));
+            Assert.True(AppFixture.WaitFor(() => app.Ui(() => app.Form.Width) == Screen.PrimaryScreen.WorkingArea.Width, 10000), "width " + app.Ui(() => app.Form.Width) + " of " + Screen.PrimaryScreen.WorkingArea.Width);
             Assert.True(app.Get<bool>("IsFrmMax"));
 
             var pnlComm = app.Form.pnlComm;

@@ -7,9 +7,21 @@ namespace BMS.Properties
     {
         private static readonly System.Resources.ResourceManager Manager = new System.Resources.ResourceManager("BMS.Properties.Resources", typeof(Resources).Assembly);
 
+        private static readonly System.Collections.Generic.Dictionary<string, System.Drawing.Bitmap> Images = new System.Collections.Generic.Dictionary<string, System.Drawing.Bitmap>();
+
+        /// <summary>
+        /// 每个图片只读一次，之后返回同一个实例
+        /// </summary>
         private static System.Drawing.Bitmap Get(string name)
         {
-            return (System.Drawing.Bitmap)Manager.GetObject(name);
+            lock (Images)
+            {
+                if (!Images.TryGetValue(name, out var image))
+                {
+                    Images[name] = image = (System.Drawing.Bitmap)Manager.GetObject(name);
+                }
+                return image;
+            }
         }
 
         internal static System.Drawing.Bitmap loading => Get("loading");
