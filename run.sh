@@ -6,7 +6,6 @@ set -eo pipefail
 cd "$(dirname "$0")"
 ROOT=$PWD
 OUT=$ROOT/src/bin/Debug
-XUNIT=$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 
 deps() {
     local need=""
@@ -34,7 +33,7 @@ case "${1:-start}" in
     test)
         deps
         dotnet build tests/BMS.Tests.csproj -nologo -v q
-        mono_run "$XUNIT" tests/bin/Debug/BMS.Tests.dll -noshadow -parallel none
+        mono_run tests/bin/Debug/xunit.console.exe tests/bin/Debug/BMS.Tests.dll -noappdomain -parallel none "${@:2}"
         ;;
     start)
         deps

@@ -330,6 +330,8 @@ class Stand:
             if self.mtime is None:
                 sys.exit("bms_device: cannot read state %s: %s" % (self.args.state, e))
             return
+        if state.get("generation") != self.state.get("generation"):
+            self.devices = {}                        # a new generation forgets what was written
         self.state, self.mtime = state, mtime
         for d in state.get("devices", []):
             dev = self.devices.setdefault(int(d["address"]), Device(int(d["address"])))
@@ -350,7 +352,10 @@ class Stand:
         if adr not in self.active:
             return
         dev, knobs = self.devices[adr], self.knobs()
+        lo, hi = knobs.get("knob_registers") or (0, 0xFFFF)
         try:
+            if knobs.get("exception") and lo <= start <= hi:
+                raise Modbus(int(knobs["exception"]))
             if fc == 0x03:
                 if not 1 <= count <= 125:
                     raise Modbus(3)

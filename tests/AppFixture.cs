@@ -30,6 +30,7 @@ namespace BMS.Tests
         private readonly JavaScriptSerializer _json = new JavaScriptSerializer();
         private Dictionary<string, object> _state;
         private readonly Thread _ui;
+        private int _generation;
 
         public FrmIndex Form { get; private set; }
 
@@ -81,11 +82,12 @@ namespace BMS.Tests
 
         #region device state
 
-        /// <summary>Back to the sample state of stubs/device-state.json.</summary>
+        /// <summary>Back to the sample state of stubs/device-state.json; the device forgets what was written.</summary>
         public void ResetState()
         {
             _state = (Dictionary<string, object>)_json.DeserializeObject(File.ReadAllText(Path.Combine(Root, "stubs", "device-state.json")));
             _state["image_out"] = Path.Combine(Path.GetTempPath(), "bms-test-image.bin");
+            _state["generation"] = ++_generation;
             SaveState();
         }
 
@@ -195,6 +197,40 @@ namespace BMS.Tests
             Assert.True(WaitFor(() => (dialog = Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault())) != null), typeof(T).Name + " did not open");
             Ui(() => { dialog.DialogResult = result; dialog.Close(); });
             return dialog;
+        }
+
+        /// <summary>Shows page <paramref name="page"/> (1-8) as its page button does.</summary>
+        public void Page(int page)
+        {
+            Call("tbpnlbtn_Click", Get<Control>("picBtn" + page), null);
+        }
+
+        /// <summary>Logs in as the given user type, as FrmPwd and picLogin_Click do.</summary>
+        public void Login(BMS.Common.EnumObj.UserType userType)
+        {
+            BMS.Common.PubicMethod.UserInfo.UserType = userType;
+            Call("Permission", userType);
+        }
+
+        /// <summary>Answers the open file dialog (Mono's own) with a path.</summary>
+        public void AnswerFileDialog(string path)
+        {
+            Form dialog = null;
+            Assert.True(WaitFor(() => (dialog = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm"))) != null), "no file dialog");
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            Ui(() =>
+            {
+                var owner = dialog.GetType().GetField("owner", flags).GetValue(dialog);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(owner)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(owner)).PerformClick();
+            });
+        }
+
+        /// <summary>The wait box's text once it shows <paramref name="expected"/> (or its last text).</summary>
+        public string WaitBox(string expected, int milliseconds = 15000)
+        {
+            WaitFor(() => Text("lblMsgContent") == expected, milliseconds);
+            return Text("lblMsgContent");
         }
 
         #endregion

@@ -90,11 +90,13 @@ namespace BMS.Tests
             app.ClosePort();
             app.ResetState();
             app.SetState((state, device) => ((Dictionary<string, object>)state["knobs"])["bad_handshake"] = true);
+            app.ClearLog();
+            app.Ui(() => app.Get<Label>("lblVersion").Text = "");
             app.OpenPort();
             Assert.True(AppFixture.WaitFor(() => app.Get<int>("HandShakeFaildTimes") >= 2));
             Assert.Equal(HandshakeStatus.None, app.Get<HandshakeStatus>("MyHandShakeStatus"));
             Assert.DoesNotContain(app.Received(), line => line.Contains(" RX 9600 01 03 00 80 "));
-            Assert.Equal("", app.Text("lblVersion").Trim(' ', '-'));
+            Assert.Equal("", app.Text("lblVersion"));
             app.ClosePort();
         }
 
@@ -102,6 +104,7 @@ namespace BMS.Tests
         public void HomePage_ShowsTheShownAddressBattery()
         {
             app.StartMonitoring();
+            app.Page(1);
             Assert.True(Shows("label56", "52.83"));
             Assert.Equal("12.34", app.Text("label57"));
             Assert.Equal("78%", app.Text("txtSOC"));

@@ -33,6 +33,7 @@ namespace BMS.Tests
         [Fact]
         public void PageButtons_SwitchPages_UpgradePageDisabledUntilLogin()
         {
+            app.Login(BMS.Common.EnumObj.UserType.None);
             for (int page = 1; page <= 8; page++)
             {
                 var button = app.Get<Control>("picBtn" + page);
