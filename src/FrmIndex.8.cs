@@ -286,7 +286,7 @@ namespace BMS.WinForm
             winBase.WaitingShow(ImgType.Loading, msg);
             Application.DoEvents();
             // The sheet is named after the file: "C:\logs\day1.xls" gives "day1".
-            string sheetName = savePath.Substring(savePath.LastIndexOf(@"\") + 1).Replace(".xls", "");
+            string sheetName = Path.GetFileName(savePath).Replace(".xls", "");
             NPOI.SS.UserModel.IWorkbook workbook = new NPOI.HSSF.UserModel.HSSFWorkbook();
 
             //创建cellStyle样式
