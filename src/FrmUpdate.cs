@@ -411,10 +411,10 @@ namespace BMS.WinForm
             DialogResult result = fileDialog.ShowDialog(this);
             if (result == DialogResult.Cancel) return;
 
-            int lastNameIndex = fileDialog.FileName.LastIndexOf("\\");
+            int lastNameIndex = fileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar);
             //获取点符号前的字母或数字
             int indexprop = fileDialog.FileName.LastIndexOf('.');
-            // This takes the file name between the last backslash and the last dot, upper-cased. A
+            // This takes the file name between the last directory separator and the last dot, upper-cased. A
             // name with no dot gives a negative length and Substring throws.
             string FileName_0_20 = fileDialog.FileName.Substring(lastNameIndex + 1, indexprop - lastNameIndex - 1).ToUpper();
 
