@@ -200,7 +200,7 @@ namespace BMS.WinForm
                 }
 
                 //保存源文件
-                string newfilepath = string.Format("File\\" + "Logo\\" + "{0}_logo.png", DateTime.Now.ToString("yyyyMMddHHmmss"));
+                string newfilepath = Path.Combine("File", "Logo", string.Format("{0}_logo.png", DateTime.Now.ToString("yyyyMMddHHmmss")));
                 string rootpath = RootPath + newfilepath;
                 fi.CopyTo(rootpath, true);
 
@@ -214,7 +214,7 @@ namespace BMS.WinForm
                     PubicMethod.SaveAppSetting("logoPath", newfilepath);
 
                     //删除老的图片
-                    string[] files = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + "File\\" + "Logo");
+                    string[] files = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "File", "Logo"));
                     if (files.Length != 0)
                     {
                         foreach (string file in files)
