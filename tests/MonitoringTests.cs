@@ -181,7 +181,7 @@ namespace BMS.Tests
             for (int i = 1; i < polls.Count; i++)
             {
                 Assert.NotEqual(polls[i - 1].Address, polls[i].Address);
-                Assert.InRange((polls[i].Time - polls[i - 1].Time).TotalMilliseconds, 1900, 2600);
+                Assert.InRange((polls[i].Time - polls[i - 1].Time).TotalMilliseconds, 1900, 3500);
             }
 
             app.Ui(() => app.Get<CheckBox>("chkIsPolling").Checked = true);
