@@ -174,11 +174,6 @@ namespace BMS.Tests
             Ui(() => Get<Button>(button).PerformClick());
         }
 
-        public void TypeInto(string textBox, string text)
-        {
-            Ui(() => Get<Control>(textBox).Text = text);
-        }
-
         public static bool WaitFor(Func<bool> condition, int milliseconds = 15000)
         {
             var end = DateTime.Now.AddMilliseconds(milliseconds);

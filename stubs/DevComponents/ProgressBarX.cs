@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public enum eDotNetBarStyle { Office2000, OfficeXP, Office2003, VS2005, Office2007, StyleManagerControlled }
+    public enum eDotNetBarStyle { Office2000 }
 }
 
 namespace DevComponents.DotNetBar.Controls
