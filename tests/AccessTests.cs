@@ -17,7 +17,7 @@ namespace BMS.Tests
     [Collection("App")]
     public class AccessTests
     {
-        private static readonly string[] GeneralWrites = { "btnWriteParams", "btnResetParams", "btnIpWrite", "btnStoreRemove", "btnCapiWrite", "btnPkSnWrite", "btnProtect", "btnLimit" };
+        private static readonly string[] GeneralWrites = { "btnWriteParams", "btnResetParams", "btnIpWrite", "btnStoreRemove", "btnCapiWrite", "btnPkSnWrite", "btnProtect", "btnTfrom_set" };
         private static readonly string[] AdminWrites = { "btnBaseVoltCali", "btnTotalVoltCali", "button35", "btnDischarCurrCali", "btnZeroCurrCali", "btnWriteSn" };
         private readonly AppFixture app;
 
