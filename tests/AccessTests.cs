@@ -26,10 +26,18 @@ namespace BMS.Tests
             this.app = app;
         }
 
-        /// <summary>Logs in with the login picture and FrmPwd; a wrong password's message is closed and its text returned.</summary>
+        /// <summary>
+        /// Logs in with the login picture and FrmPwd and waits for picLogin_Click to return (it applies the
+        /// permissions after the dialog closes); a wrong password's message is closed and its text returned.
+        /// </summary>
         private string LoginWith(string password)
         {
-            app.UiAsync(() => app.Call("picLogin_Click", null, null));
+            var done = new System.Threading.ManualResetEvent(false);
+            app.UiAsync(() =>
+            {
+                app.Call("picLogin_Click", null, null);
+                done.Set();
+            });
             FrmPwd dialog = null;
             Assert.True(AppFixture.WaitFor(() => (dialog = app.Ui(() => Application.OpenForms.OfType<FrmPwd>().FirstOrDefault())) != null));
             app.Ui(() => dialog.Controls[0].Controls["txtPwd"].Text = password);
@@ -40,7 +48,7 @@ namespace BMS.Tests
                 message = app.CloseDialog<FrmMsg>().Msg;
                 app.CloseDialog<FrmPwd>(DialogResult.Cancel);
             }
-            Assert.True(AppFixture.WaitFor(() => !app.Ui(() => Application.OpenForms.OfType<FrmPwd>().Any())));
+            Assert.True(done.WaitOne(15000), "picLogin_Click did not return");
             return message;
         }
 
