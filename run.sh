@@ -39,7 +39,7 @@ case "${1:-start}" in
         deps
         dotnet build src/BMS.csproj -nologo -v q
         stubs/device.sh start stubs/device-state.json /dev/ttyUSB0
-        trap 'stubs/device.sh stop' EXIT
+        trap '"$ROOT"/stubs/device.sh stop' EXIT
         cd "$OUT" && mono_run BMS.exe
         ;;
     *)
