@@ -729,6 +729,10 @@ namespace BMS.WinForm
             }
             // The text is always reapplied, even if the language is unchanged.
             LanPg.ShowOnUi(this, this.Controls, true);
+            // The state captions are set again, since the pack holds their idle texts.
+            LanPg.GetTextById(IsBntOpened ? 2 : 1, null, btnOpenClose);
+            LanPg.GetTextById(IsMonitorStart ? 4 : 3, null, btnMonitor);
+            if (IsBntOpened) LanPg.GetTextById(!IsMonitorStart ? 666.3 : pgbarDoing.Value < 100 ? 666.4 : 1823, null, pgbarDoing);
             txtAlarm.Text = "";
         }
 

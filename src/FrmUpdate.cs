@@ -26,6 +26,7 @@ namespace BMS.WinForm
 
             LanPg.GetTextById(1.3, "BIN文件：", label2);
             LanPg.GetTextById(1.2, "升级", btnUpdate);
+            LanPg.ShowOnUi(this, Controls, true);
         }
 
 

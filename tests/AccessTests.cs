@@ -131,12 +131,17 @@ namespace BMS.Tests
         }
 
         [Fact]
-        public void Language_EnglishRelabelsTheWindowAndMessages_SavedForTheNextStart_ChineseBack()
+        public void Language_EnglishRelabelsTheWindowAndMessages_KeepsTheStateCaptions_SavedForTheNextStart_ChineseBack()
         {
-            app.ClosePort();
+            Assert.Equal(LanPg.GetTextByCtrlName("FrmUpdate.label1"), app.Ui(() => app.Get<FrmUpdate>("frmUpdate").Controls[0].Controls["label1"].Text));
+            app.StartMonitoring();
+            Assert.True(AppFixture.WaitFor(() => app.Text("pgbarDoing") == LanPg.GetTextById(1823)));
             var language = app.Get<ComboBox>("cmbxLanguage");
             app.Ui(() => language.SelectedItem = "English");
             Assert.Equal("English", Setting("langName"));
+            Assert.Equal(new[] { "Close", "Stop monitoring", "Monitoring..." }, new[] { "btnOpenClose", "btnMonitor", "pgbarDoing" }.Select(app.Text));
+            app.Click("btnOpenClose");
+            Assert.False(app.Ui(() => app.Form.CmmSerialPort.IsOpen));
             var ctrls = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "File", "Language", "English.xml")).Descendants("Ctrl").ToList();
             foreach (var ctrl in ctrls)
             {
@@ -154,7 +159,6 @@ namespace BMS.Tests
             app.Ui(() => language.SelectedItem = "中文");
             Assert.Equal("中文", Setting("langName"));
             Assert.Equal("主页", app.Text("lblBtn1"));
-            Assert.Equal(LanPg.GetTextByCtrlName("FrmUpdate.label1"), app.Ui(() => app.Get<FrmUpdate>("frmUpdate").Controls[0].Controls["label1"].Text));
         }
     }
 }
