@@ -1414,6 +1414,22 @@ namespace BMS.WinForm
 			this.lblVminIndex.Name = "lblVminIndex";
 			// tbpnlVoltList
 			this.tbpnlVoltList.ColumnCount = 16;
+			this.tbpnlVoltList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6.25F));
+			this.tbpnlVoltList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6.25F));
+			this.tbpnlVoltList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6.25F));
+			this.tbpnlVoltList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6.25F));
+			this.tbpnlVoltList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6.25F));
+			this.tbpnlVoltList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6.25F));
+			this.tbpnlVoltList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6.25F));
+			this.tbpnlVoltList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6.25F));
+			this.tbpnlVoltList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6.25F));
+			this.tbpnlVoltList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6.25F));
+			this.tbpnlVoltList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6.25F));
+			this.tbpnlVoltList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6.25F));
+			this.tbpnlVoltList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6.25F));
+			this.tbpnlVoltList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6.25F));
+			this.tbpnlVoltList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6.25F));
+			this.tbpnlVoltList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 6.25F));
 			this.tbpnlVoltList.AutoScroll = true;
 			this.tbpnlVoltList.Dock = DockStyle.Fill;
 			this.tbpnlVoltList.Name = "tbpnlVoltList";
@@ -1478,6 +1494,7 @@ namespace BMS.WinForm
 			this.lblTempMosTi.Text = "MOS:";
 			// txtMos
 			this.txtMos.Name = "txtMos";
+			this.tbpnlTempLeft.SetColumnSpan(this.txtMos, 2);
 			this.txtMos.Size = new Size(60, 20);
 			// lblTempEnvTi
 			this.lblTempEnvTi.AutoSize = true;
@@ -1485,6 +1502,7 @@ namespace BMS.WinForm
 			this.lblTempEnvTi.Text = "环境:";
 			// txtEv
 			this.txtEv.Name = "txtEv";
+			this.tbpnlTempLeft.SetColumnSpan(this.txtEv, 2);
 			this.txtEv.Size = new Size(60, 20);
 			// tbpnlTempList
 			this.tbpnlTempList.ColumnCount = 16;
