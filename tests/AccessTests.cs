@@ -134,14 +134,10 @@ namespace BMS.Tests
         public void Language_EnglishRelabelsTheWindowAndMessages_KeepsTheStateCaptions_SavedForTheNextStart_ChineseBack()
         {
             Assert.Equal(LanPg.GetTextByCtrlName("FrmUpdate.label1"), app.Ui(() => app.Get<FrmUpdate>("frmUpdate").Controls[0].Controls["label1"].Text));
-            app.StartMonitoring();
-            Assert.True(AppFixture.WaitFor(() => app.Text("pgbarDoing") == LanPg.GetTextById(1823)));
+            app.ClosePort();
             var language = app.Get<ComboBox>("cmbxLanguage");
             app.Ui(() => language.SelectedItem = "English");
             Assert.Equal("English", Setting("langName"));
-            Assert.Equal(new[] { "Close", "Stop monitoring", "Monitoring..." }, new[] { "btnOpenClose", "btnMonitor", "pgbarDoing" }.Select(app.Text));
-            app.Click("btnOpenClose");
-            Assert.False(app.Ui(() => app.Form.CmmSerialPort.IsOpen));
             var ctrls = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "File", "Language", "English.xml")).Descendants("Ctrl").ToList();
             foreach (var ctrl in ctrls)
             {
@@ -156,8 +152,13 @@ namespace BMS.Tests
             app.Click("btnMonitor");
             Assert.Equal("Please open the serial port first", app.WaitBox("Please open the serial port first"));
 
+            app.StartMonitoring();
+            Assert.True(AppFixture.WaitFor(() => app.Text("pgbarDoing") == "Monitoring..."));
             app.Ui(() => language.SelectedItem = "中文");
             Assert.Equal("中文", Setting("langName"));
+            Assert.Equal(new[] { "关闭", "停止监控", "正在监控" }, new[] { "btnOpenClose", "btnMonitor", "pgbarDoing" }.Select(app.Text));
+            app.Click("btnOpenClose");
+            Assert.False(app.Ui(() => app.Form.CmmSerialPort.IsOpen));
             Assert.Equal("主页", app.Text("lblBtn1"));
         }
     }
