@@ -56,7 +56,8 @@ namespace BMS.Tests
         {
             app.Ui(() => app.Get<Label>("lblMsgContent").Text = "");
             app.Click("btnReadStore");
-            Assert.True(AppFixture.WaitFor(() => !app.Get<bool>("IsStoreReading") && app.Text("lblMsgContent") != "", 30000));
+            // the read's thread enables the history buttons again after IsStoreReading is cleared, btnWriteBmsTime last
+            Assert.True(AppFixture.WaitFor(() => !app.Get<bool>("IsStoreReading") && app.Text("lblMsgContent") != "" && app.Ui(() => app.Get<Button>("btnWriteBmsTime").Enabled), 30000));
             return app.Text("lblMsgContent");
         }
 
