@@ -504,16 +504,15 @@ namespace BMS.WinForm
                 FileStream fStream = new FileStream(name, FileMode.Open, FileAccess.Read);
                 BinaryReader bReader = new BinaryReader(fStream);
 
-                // The cast to int limits files to 2 GB. Only FileNotFoundException is caught, so
-                // other I/O errors propagate. A failed read leaves BinFileData null while the path
-                // label still shows the name.
+                // The cast to int limits files to 2 GB. A failed open or read leaves BinFileData
+                // null while the path label still shows the name.
                 BinFileLeng = (int)fStream.Length;
                 BinFileData = bReader.ReadBytes(BinFileLeng);
 
                 bReader.Close();
                 fStream.Close();
             }
-            catch (FileNotFoundException e)
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
             {
                 BinFileLeng = 0;
                 BinFileData = null;
@@ -565,6 +564,13 @@ namespace BMS.WinForm
 
                     UpdateBms();
                 }
+                catch (Exception ex)
+                {
+                    MainFrm.Log.WriteErrorLog(ex.Message, ex);
+                    string str = LanPg.GetTextById(1.16, "升级失败") + " " + ex.Message;
+                    PubicMethod.SetListBoxAdd(lstMsg, str);
+                    PubicMethod.MessageBox(this, str);
+                }
                 finally
                 {                    
                     MainFrm.MonitorContinue();
@@ -577,7 +583,14 @@ namespace BMS.WinForm
                     PubicMethod.SetControlEnabled(btnUpdate, true);
                     PubicMethod.SetControlEnabled(picbxShowDir, true);
 
-                    MainFrm.CmmSerialPort.BaudRate = MainFrm.Baudrate;
+                    try
+                    {
+                        MainFrm.CmmSerialPort.BaudRate = MainFrm.Baudrate;
+                    }
+                    catch (IOException ex)
+                    {
+                        MainFrm.Log.WriteErrorLog(ex.Message, ex);
+                    }
                     MainFrm.IsUpdating = false;
                     MainFrm.HandShakeNum = 0;
                 }

@@ -72,7 +72,7 @@ namespace BMS.Tests
             Device("stop");
         }
 
-        private static void Device(params string[] args)
+        public static void Device(params string[] args)
         {
             var psi = new ProcessStartInfo(Path.Combine(Root, "stubs", "device.sh"), string.Join(" ", args)) { UseShellExecute = false };
             psi.EnvironmentVariables["BMS_DEV_TTY"] = "/tmp/bms-test-dev";

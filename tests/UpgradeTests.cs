@@ -43,13 +43,19 @@ namespace BMS.Tests
             new Random(length).NextBytes(bin);
             string path = Path.Combine(Path.GetTempPath(), name);
             File.WriteAllBytes(path, bin);
-            var open = typeof(FrmUpdate).GetMethod("picbxShowDir_Click", BindingFlags.Instance | BindingFlags.NonPublic);
-            app.UiAsync(() => open.Invoke(update, new object[] { null, EventArgs.Empty }));
-            app.AnswerFileDialog(path);
+            Choose(path);
             Assert.True(AppFixture.WaitFor(() => app.Ui(() => Field<Label>("lblUpdateFilePath").Text) == path));
             app.ClearLog();
             app.Ui(() => Field<Button>("btnUpdate").PerformClick());
             return bin;
+        }
+
+        /// <summary>Picks <paramref name="path"/> with the folder icon.</summary>
+        private void Choose(string path)
+        {
+            var open = typeof(FrmUpdate).GetMethod("picbxShowDir_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+            app.UiAsync(() => open.Invoke(update, new object[] { null, EventArgs.Empty }));
+            app.AnswerFileDialog(path);
         }
 
         private List<string> Log()
@@ -103,6 +109,49 @@ namespace BMS.Tests
             Assert.Contains(app.Received(), l => l.Contains(" 01 10 80 0B 00 01 02 55 AA "));
             Assert.DoesNotContain(app.Received(), l => l.Contains(" 01 10 80 0E "));
             Assert.True(app.Ui(() => app.Form.PagesBtnDic[1].Enabled));
+        }
+
+        [Fact]
+        public void Upgrade_AdapterGoneEndsAsFailed_ProgramGoesOn()
+        {
+            app.StartMonitoring();
+            AppFixture.Device("stop");
+            try
+            {
+                ChooseAndUpgrade("fw-gone.bin", 300, false);
+                string msg = app.CloseDialog<FrmMsg>().Msg;
+                Assert.StartsWith(LanPg.GetTextById(1.16) + " ", msg);
+                Assert.True(AppFixture.WaitFor(() => !app.Form.IsUpdating));
+                Assert.Equal(msg, Log().Last());
+                Assert.True(app.Ui(() => app.Form.PagesBtnDic[1].Enabled && Field<Button>("btnUpdate").Enabled));
+            }
+            finally
+            {
+                AppFixture.Device("start", app.StatePath, AppFixture.Port, app.LogPath);
+            }
+            app.StartMonitoring();
+        }
+
+        [Fact]
+        public void Upgrade_LockedFileRefusedWithItsMessage_EarlierImageNotKept()
+        {
+            app.Login(UserType.SuperAdmin);
+            app.Page(6);
+            string earlier = Path.Combine(Path.GetTempPath(), "fw.bin");
+            File.WriteAllBytes(earlier, new byte[300]);
+            Choose(earlier);
+            Assert.True(AppFixture.WaitFor(() => Field<int>("BinFileLeng") == 300));
+            string locked = Path.Combine(Path.GetTempPath(), "fw-locked.bin");
+            File.WriteAllBytes(locked, new byte[200]);
+            using (new FileStream(locked, FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                Choose(locked);
+                Form box = null;
+                Assert.True(AppFixture.WaitFor(() => (box = app.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"))) != null), "no message");
+                app.Ui(() => box.Close());
+            }
+            Assert.Equal(0, Field<int>("BinFileLeng"));
+            Assert.Null(Field<byte[]>("BinFileData"));
         }
 
         [Fact]
