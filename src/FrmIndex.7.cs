@@ -569,12 +569,10 @@ namespace BMS.WinForm
 							PubicMethod.SetControlText(txtParam1074, (value * 0.1).ToString("f" + ParamRangeDic["txtParam1074"].point.ToString()));
 							break;
 						}
-						// The decimal places for register 1080 come from the txtParam1082 entry,
-						// not txtParam1080.
 						case 1080:
 						{
 							ushort value = (ushort)((entity.FrameBytes[highIndex] << 8) + entity.FrameBytes[lowIndex]);
-							PubicMethod.SetControlText(txtParam1080, (value).ToString("f" + ParamRangeDic["txtParam1082"].point.ToString()));
+							PubicMethod.SetControlText(txtParam1080, (value).ToString("f" + ParamRangeDic["txtParam1080"].point.ToString()));
 							break;
 						}
 						case 1081:

@@ -139,7 +139,7 @@ namespace BMS.Tests
             foreach (var box in boxes)
             {
                 string text = app.Ui(() => box.Value.txt.Text);
-                int point = ranges[box.Key == "txtParam1080" ? "txtParam1082" : box.Key].point;
+                int point = ranges[box.Key].point;
                 Assert.Equal(point, text.Contains(".") ? text.Length - text.IndexOf('.') - 1 : 0);
             }
             Assert.Equal("3.65", app.Text("txtParam1024"));
