@@ -223,13 +223,16 @@ namespace BMS.WinForm
         }
         public ResponseInfo SerialPortPortSend(SenderInfo sendInfo, int waitTime)
         {
-            // Serialises sends from the monitor thread and manual commands; this spin check and
-            // set are not atomic.
-            while (IsSending)
+            // Serialises sends from the monitor thread and manual commands; the lock makes the
+            // spin check and set one step, so two threads cannot both pass it.
+            lock (_sendLock)
             {
-                Thread.Sleep(1);
+                while (IsSending)
+                {
+                    Thread.Sleep(1);
+                }
+                IsSending = true;
             }
-            IsSending = true;
 
             _serialPortSendInfo = new SenderInfo();
             _serialPortSendInfo = sendInfo;
@@ -554,7 +557,7 @@ namespace BMS.WinForm
                         break;
                     }
                     // During power-up a miss retries the same address without counting a timeout.
-                    if (FirstTime_monitoring_times < 3)//第一次上电的时候
+                    if (FirstTime_monitoring_times <= 3)//第一次上电的时候
                     {
                         if (!this.IsMonitoring) return;
                     }
@@ -670,8 +673,9 @@ namespace BMS.WinForm
                 RecAndSendData recAndSendData = new RecAndSendData() { TimeStr = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), Direction = "↗", DataStr = hex };
                 PubicMethod.RecAndSendViewRowAdd(this.gridVwSendAndRec, recAndSendData, IsShowCmd);
             }
-            catch
+            catch (Exception ex)
             {
+                Log.WriteErrorLog(ex.Message, ex);
             }
         }
         #endregion

@@ -116,6 +116,7 @@ namespace BMS.WinForm
         /// 是否正在发送
         /// </summary>
         private bool IsSending = false;
+        private readonly object _sendLock = new object();
 
 
         /// <summary>
