@@ -495,8 +495,10 @@ namespace BMS.WinForm
                 PubicMethod.PanelSet(tableLayoutPanel11);
                 PubicMethod.PanelSet(tableLayoutPanel4);
             }
-            catch
+            catch (Exception ex)
             {
+                Log.WriteErrorLog(ex.Message, ex);
+                PubicMethod.MessageBox(this, ex.Message);
             }
         }
         /// <summary>
@@ -577,6 +579,10 @@ namespace BMS.WinForm
                     _showNum = 0;
                 }
 
+            }
+            catch (Exception ex)
+            {
+                Log.WriteErrorLog(ex.Message, ex);
             }
             finally
             {
