@@ -86,7 +86,7 @@ namespace BMS.WinForm
 
                 // On a good reading, a null Soc shows an empty box and not "--".
                 PubicMethod.SetControlText(txtSOC, !isCommSuccess ? "--%" : monitorInfo_UI.Soc != null ? (monitorInfo_UI.Soc + "%") : "");
-                if (isCommSuccess)
+                if (isCommSuccess && monitorInfo_UI.Soc != null)
                 {
                     // The picture steps are 0 or below, up to 25, up to 50, up to 75, and above
                     // 75. For example, an Soc of 60 shows batt_H_75.
@@ -157,9 +157,10 @@ namespace BMS.WinForm
                         temp = monitorInfo_UI.TemperaturesDic[i];
                     }
 
-                    // Sensor 1 seeds the max and min with its value, even when that value is null.
-                    // Later sensors replace them only when they hold a non-null value.
-                    if (i == 1)
+                    // The first sensor seeds the max and min with its value, and a later sensor
+                    // seeds them again while they are still null. Otherwise a later sensor replaces
+                    // them only when it holds a non-null value.
+                    if (maxTemp == null)
                     {
                         maxTemp = temp;
                         tMaxIndex = i;
@@ -173,7 +174,7 @@ namespace BMS.WinForm
                         }
                     }
 
-                    if (i == 1)
+                    if (minTemp == null)
                     {
                         minTemp = temp;
                         tMinIndex = i;

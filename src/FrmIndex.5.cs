@@ -629,7 +629,7 @@ namespace BMS.WinForm
                         // Columns only ever widen to fit their widest text.
                         for (int i = 0; i < lviLst.Count; i++)
                         {
-                            for (int j = 0; j < listViewNf.Columns.Count; j++)
+                            for (int j = 0; j < listViewNf.Columns.Count && j < lviLst[i].SubItems.Count; j++)
                             {
                                 int ncw1 = PubicMethod.GetWordWidth(lviLst[i].SubItems[j].Text, listViewNf.Font);
                                 if (listViewNf.Columns[j].Width < ncw1)

@@ -372,10 +372,18 @@ namespace BMS.WinForm
                 }
             }
             //写入Excel文件
-            var file = File.OpenWrite(savePath);
-            workbook.Write(file);
-            file.Close();
-            file.Dispose();
+            try
+            {
+                using (var file = File.OpenWrite(savePath))
+                {
+                    workbook.Write(file);
+                }
+            }
+            catch (Exception ex)
+            {
+                winBase.WaitingShowThenClose(ImgType.Warning, LanPg.GetTextById(139.1, "导出失败") + ex.Message, 1500);
+                return;
+            }
 
             winBase.WaitingShowThenClose(ImgType.Ok, LanPg.GetTextById(39.1, "保存EXCEL成功"), 1500);
 
@@ -878,7 +886,7 @@ namespace BMS.WinForm
             // The interval is one register, high byte first: 300 becomes 0x01, 0x2C.
             sendArr[0] = (byte)(wzqj >> 8);
             sendArr[1] = (byte)(wzqj & 0xff);
-            ManualRegisters_Write(startAddr, 1, AddrShow, sendArr, "结束时间");
+            ManualRegisters_Write(startAddr, 1, AddrShow, sendArr, "记录间隔");
 
         }
 

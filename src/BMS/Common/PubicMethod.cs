@@ -550,7 +550,7 @@ namespace BMS.Common
                     msg = LanPg.GetTextById(661.6, "无效记录序号", null);
                     break;
                 default:
-                    msg = string.Format(LanPg.GetTextById(661.6, "操作失败，返回码n", null),errorCode);
+                    msg = string.Format(LanPg.GetTextById(661.7, "操作失败，返回码{0}", null),errorCode);
                     break;
             }
             return msg;
