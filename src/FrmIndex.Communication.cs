@@ -215,8 +215,7 @@ namespace BMS.WinForm
         #region 监控组帧及发送过程
         private void MonitorTimerStart()
         {
-            TimerCallback MonitorSendCallback = new TimerCallback(MonitorSendTimerCallback);
-            _monitorSendTimer = new System.Threading.Timer(MonitorSendCallback);
+            _monitorSendTimer = new System.Threading.Timer(MonitorSendTimerCallback);
             // One-shot timer; the callback rearms itself in its finally block, so callbacks never
             // overlap.
             _monitorSendTimer.Change(1000, Timeout.Infinite);
@@ -234,9 +233,7 @@ namespace BMS.WinForm
                 IsSending = true;
             }
 
-            _serialPortSendInfo = new SenderInfo();
             _serialPortSendInfo = sendInfo;
-            _serialPortSendInfo.CmdType = sendInfo.CmdType;
             // Cleared before writing so a stale flag from the previous request cannot end the
             // first-byte wait early.
             _serialPortSendInfo.HasRecFirstByte = false;

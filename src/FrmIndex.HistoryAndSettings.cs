@@ -214,8 +214,7 @@ namespace BMS.WinForm
             // fit.
             if (DateTime.Now.Year < 2000 || DateTime.Now.Year > 2099)
             {
-                string msg = "操作失败：电脑时间有误";
-                msg = LanPg.LanguageName.Contains("中文") ? "操作失败：电脑时间有误" : "Fail：Computer time is inaccurate";
+                string msg = LanPg.LanguageName.Contains("中文") ? "操作失败：电脑时间有误" : "Fail：Computer time is inaccurate";
                 PubicMethod.MessageBox(this, msg);
             }
             else
@@ -348,11 +347,10 @@ namespace BMS.WinForm
                     cell.CellStyle = cellStyle2;
                     cell.SetCellType(NPOI.SS.UserModel.CellType.String);
 
-                    string headStr = tempValue;
                     // Columns 7 to 9 get a wider factor of 2.5 in Chinese; all other data cells
                     // use 1.0.
                     float px = (LanPg.LanguageName.Contains("中文") && j > 6 && j < 10) ? 2.5f : 1.0f;
-                    int byteLen1 = Encoding.ASCII.GetBytes(headStr).Length;
+                    int byteLen1 = Encoding.ASCII.GetBytes(tempValue).Length;
                     byteLen1 = byteLen1 > 5 ? byteLen1 : 5;
                     //字符长度加10,让表格内容前面空出，有个缩进效果
                     if (j == 0)

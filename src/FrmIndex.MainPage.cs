@@ -39,10 +39,9 @@ namespace BMS.WinForm
             if (MyHandShakeStatus != HandshakeStatus.Pass)
                 return;
 
-            BMS.Entity.MontorRecInfo_Ui monitorInfo_UI = new MontorRecInfo_Ui();
             // The address must be a key in MonitorInfo_Ui_Dic (0 to 64, filled in IndexPageInit).
             // This lookup sits outside the try block, so any other address throws to the caller.
-            monitorInfo_UI = MonitorInfo_Ui_Dic[address];
+            MontorRecInfo_Ui monitorInfo_UI = MonitorInfo_Ui_Dic[address];
 
             bool isCommSuccess = monitorInfo_UI.CommStatus == CommunicationStatus.Normal;
 
@@ -191,8 +190,7 @@ namespace BMS.WinForm
                     Control[] txtts = tbpnlTempList.Controls.Find("txtT" + i, false);
                     if (txtts.Length != 0)
                     {
-                        var jj2 = isCommSuccess ? (temp != null ? temp.Value.ToString("f1") : "") : "--";
-                        PubicMethod.SetControlText(txtts[0], (jj2));
+                        PubicMethod.SetControlText(txtts[0], isCommSuccess ? (temp != null ? temp.Value.ToString("f1") : "") : "--");
                     }
                 }
 
@@ -446,11 +444,8 @@ namespace BMS.WinForm
             // therefore equals the address, and cmbxAdrFrom_SelectedIndexChanged relies on that.
             for (int i = 0; i <= 64; i++)
             {
-                BMS.Entity.MontorRecInfo_Ui monitorInfo_UI = new MontorRecInfo_Ui();
-                MonitorInfo_Ui_Dic.Add(i, monitorInfo_UI);
-
-                BMS.Entity.MontorRecInfo_Ui monitorInfo_temp = new MontorRecInfo_Ui();
-                MonitorInfo_temp_Dic.Add(i, monitorInfo_temp); 
+                MonitorInfo_Ui_Dic.Add(i, new MontorRecInfo_Ui());
+                MonitorInfo_temp_Dic.Add(i, new MontorRecInfo_Ui());
 
                 cmbxAdrShow.Items.Add(i + "");
                 cmbxAdrFrom.Items.Add(i + "");
@@ -576,12 +571,11 @@ namespace BMS.WinForm
 
         private void tbpnlbtn_Click(object sender, EventArgs e)
         {
-            string name = "";
-            Control csd = (sender as Control);
+            Control csd = sender as Control;
             if (csd == null)
                 return;
 
-            name = csd.Name;
+            string name = csd.Name;
 
             // The page number is the last character of the control name. This only works for the
             // single-digit names 1 to 9, and a non-digit ending throws.

@@ -18,8 +18,7 @@ namespace BMS.WinForm
         {
             // The timer is one-shot and rearmed in its own finally block, so callbacks never
             // overlap and a thrown decode error does not stop the polling.
-            TimerCallback m = new TimerCallback(AnalysisTimerCall);
-            _analysisTimer = new System.Threading.Timer(m);
+            _analysisTimer = new System.Threading.Timer(AnalysisTimerCall);
             _analysisTimer.Change(100, Timeout.Infinite);
         }
 
@@ -423,11 +422,9 @@ namespace BMS.WinForm
                 }
                 if (IsFinished)
                 {
-                    var current = new MontorRecInfo_Ui();
-                    // The fresh instance is discarded. The UI entry and the temp entry now refer
-                    // to the same object until the next register 128 puts a new one into the temp
-                    // dictionary.
-                    current = MonitorInfo_temp_Dic[address];
+                    // The UI entry and the temp entry now refer to the same object until the next
+                    // register 128 puts a new one into the temp dictionary.
+                    var current = MonitorInfo_temp_Dic[address];
                     current.Address = address;
                     FormatToSave(current);
                     MonitorInfo_Ui_Dic[address] = current;
@@ -525,8 +522,7 @@ namespace BMS.WinForm
         #region 开启数据列表定时器
         private void RealToGridViewTimerStart()
         {
-            TimerCallback m = new TimerCallback(RealToGridViewTimerCall);
-            _realToGridViewTimer = new System.Threading.Timer(m);
+            _realToGridViewTimer = new System.Threading.Timer(RealToGridViewTimerCall);
             _realToGridViewTimer.Change(1, Timeout.Infinite);
         }
 

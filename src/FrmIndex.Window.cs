@@ -506,8 +506,7 @@ namespace BMS.WinForm
         /// </summary>
         private void UiShowTimerStart()
         {
-            TimerCallback timecallBack = UiShowTimerCall;
-            _uiShowTimer = new System.Threading.Timer(timecallBack);
+            _uiShowTimer = new System.Threading.Timer(UiShowTimerCall);
             // The timer is one-shot, with a period of -1: the first call comes after 2 seconds,
             // and each call schedules the next one in its finally block, so calls never overlap.
             _uiShowTimer.Change(2 * 1000, -1);
@@ -538,9 +537,7 @@ namespace BMS.WinForm
                     }
                     #endregion
                     PubicMethod.SetComboBox(cmbxAdrShow, AddrShow + "");
-                    byte addr = 0;
-                    addr = AddrShow;
-                    ShowMonitorDataToUi(addr);
+                    ShowMonitorDataToUi(AddrShow);
                     if (IsPollingShow)
                     {
                         // Polling wraps around. For example, with AddrFrom 1 and AddrTo 3 the

@@ -256,19 +256,13 @@ namespace BMS.WinForm
                     // 0x42 registers and 0x84 byte count.
                     if (BinFileLeng - send_first_Pointer >= 128)
                     {
-                        var index = send_first_Pointer;
-                        var count = 128;
-
-                        List<byte> byte_part = binDataList.GetRange(index, count);
+                        List<byte> byte_part = binDataList.GetRange(send_first_Pointer, 128);
                         writeAddrList.AddRange(byte_part);
                     }
                     else
                     {
                         ushort left = (ushort)(BinFileLeng - send_first_Pointer);
-                        var index = send_first_Pointer;
-                        var count = left;
-
-                        List<byte> byte_part = binDataList.GetRange(index, count);
+                        List<byte> byte_part = binDataList.GetRange(send_first_Pointer, left);
 
                         // For example, a 104-byte tail gets 24 bytes of 0xFF. The length sent in
                         // step 3 stays the real file length, not the padded total.
@@ -388,8 +382,7 @@ namespace BMS.WinForm
                 UpdateBytes = SendData.ToArray(),
                 CmdName = "update"
             };
-            var responseInfo = MainFrm.SerialPortPortSend(senderInfo, isExit ? 500 : 2000);
-            return responseInfo;
+            return MainFrm.SerialPortPortSend(senderInfo, isExit ? 500 : 2000);
         }
 
 
@@ -426,8 +419,7 @@ namespace BMS.WinForm
                 FileName_0_20 = FileName_0_20.PadRight(20, ' ');
             }
             string strStart20 = FileName_0_20.Substring(0, 20);//截取前20字符
-            byte[] arrstrStart20 = System.Text.Encoding.ASCII.GetBytes(strStart20);
-            BinFileNameStart20_modbus = arrstrStart20;
+            BinFileNameStart20_modbus = System.Text.Encoding.ASCII.GetBytes(strStart20);
 
             string fileName = fileDialog.FileName;
             lblUpdateFilePath.Text = fileName;
