@@ -116,13 +116,13 @@ namespace BMS.WinForm
                 // only replace these values and add no keys.
                 Dictionary<double, string> dataDic = new Dictionary<double, string>
                 {
-                    { 120, st.Index.ToString() ?? "" },
+                    { 120, st.Index.ToString() },
                     { 121, st.Date },
                     { 125, st.PackCurrent.ToString("f2") },
                     { 124, st.PackVotage.ToString("f2") },
                     { 126, st.RemainCapacity.ToString("f2") },
                     { 127, st.FullCapacity.ToString("f2") },
-                    { 129, st.Cycle.ToString() ?? "" },
+                    { 129, st.Cycle.ToString() },
                     { 129.1, "" },
                     { 129.2, "" },
                     { 81, st.WarningStr },
@@ -143,7 +143,7 @@ namespace BMS.WinForm
                     }
                     if (st.CellVoltDic.ContainsKey(i))
                     {
-                        dataDic[dicKey] = st.CellVoltDic[i].ToString() ?? "";
+                        dataDic[dicKey] = st.CellVoltDic[i].ToString();
                     }
                     else
                     {
@@ -151,8 +151,8 @@ namespace BMS.WinForm
                         dataDic[dicKey] = "";
                     }
                 }
-                dataDic[129.1] = st.Vmax.ToString() ?? "";
-                dataDic[129.2] = st.Vmin.ToString() ?? "";
+                dataDic[129.1] = st.Vmax.ToString();
+                dataDic[129.2] = st.Vmin.ToString();
                 for (int i = 1; i <= st.TempCount; i++)
                 {
                     // Temperatures use keys 11 to 10+TempCount. MOS (19) and environment (20) are
@@ -180,7 +180,7 @@ namespace BMS.WinForm
                 }
                 else
                 {
-                    dataDic[19] = ((double)st.Mos.Value).ToString("f1");
+                    dataDic[19] = st.Mos.Value.ToString("f1");
                 }
                 //环境
                 if (!dataDic.ContainsKey(20))
@@ -193,7 +193,7 @@ namespace BMS.WinForm
                 }
                 else
                 {
-                    dataDic[20] = ((double)st.EnvTemp.Value).ToString("f1");
+                    dataDic[20] = st.EnvTemp.Value.ToString("f1");
                 }
 
                 // The row is added under the queue's own lock, so code that locks the same object

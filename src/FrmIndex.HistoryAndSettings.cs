@@ -641,16 +641,16 @@ namespace BMS.WinForm
             ushort shieldAll = 0;
             // Each checked box sets one bit from 6 to 15; bits 0 to 5 are always 0. With only bits
             // 15 and 6 checked the mask is 0x8040.
-            int bit15 = (ushort)((chkBit15.Checked ? 1 : 0) << 15) & 0xffff;
-            int bit14 = (ushort)((chkBit14.Checked ? 1 : 0) << 14) & 0xffff;
-            int bit13 = (ushort)((chkBit13.Checked ? 1 : 0) << 13) & 0xffff;
-            int bit12 = (ushort)((chkBit12.Checked ? 1 : 0) << 12) & 0xffff;
-            int bit11 = (ushort)((chkBit11.Checked ? 1 : 0) << 11) & 0xffff;
-            int bit10 = (ushort)((chkBit10.Checked ? 1 : 0) << 10) & 0xffff;
-            int bit9 = (ushort)((chkBit9.Checked ? 1 : 0) << 9) & 0xffff;
-            int bit8 = (ushort)((chkBit8.Checked ? 1 : 0) << 8) & 0xffff;
-            int bit7 = (ushort)((chkBit7.Checked ? 1 : 0) << 7) & 0xffff;
-            int bit6 = (ushort)((chkBit6.Checked ? 1 : 0) << 6) & 0xffff;
+            int bit15 = (chkBit15.Checked ? 1 : 0) << 15;
+            int bit14 = (chkBit14.Checked ? 1 : 0) << 14;
+            int bit13 = (chkBit13.Checked ? 1 : 0) << 13;
+            int bit12 = (chkBit12.Checked ? 1 : 0) << 12;
+            int bit11 = (chkBit11.Checked ? 1 : 0) << 11;
+            int bit10 = (chkBit10.Checked ? 1 : 0) << 10;
+            int bit9 = (chkBit9.Checked ? 1 : 0) << 9;
+            int bit8 = (chkBit8.Checked ? 1 : 0) << 8;
+            int bit7 = (chkBit7.Checked ? 1 : 0) << 7;
+            int bit6 = (chkBit6.Checked ? 1 : 0) << 6;
             shieldAll = (ushort)(bit15 + bit14 + bit13 + bit12 + bit11 + bit10 + bit9 + bit8 + bit7 + bit6);
             // Two registers are written: 0xAAAA first, then the mask high byte first.
             ManualRegisters_Write(0x0024, 2, AddrShow, new byte[] { 0xaa, 0xaa, (byte)(shieldAll >> 8), (byte)shieldAll }, "屏蔽保护");

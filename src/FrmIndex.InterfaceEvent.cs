@@ -587,8 +587,8 @@ namespace BMS.WinForm
                 byte[] dataAry = new byte[4];
                 dataAry[0] = 0xAA;
                 dataAry[1] = 0xAA;
-                dataAry[2] = (byte)((ushort)(baseVoltVal) >> 8);
-                dataAry[3] = (byte)((ushort)(baseVoltVal));
+                dataAry[2] = (byte)(baseVoltVal >> 8);
+                dataAry[3] = (byte)baseVoltVal;
                 ManualRegisters_Write(0x14, 2, AddrShow, dataAry, "基准电压校准");
             }
         }
@@ -617,8 +617,8 @@ namespace BMS.WinForm
                 byte[] dataAry = new byte[4];
                 dataAry[0] = 0xAA;
                 dataAry[1] = 0xAA;
-                dataAry[2] = (byte)((ushort)(addrVal) >> 8);
-                dataAry[3] = (byte)((ushort)(addrVal));
+                dataAry[2] = (byte)(addrVal >> 8);
+                dataAry[3] = (byte)addrVal;
                 ManualRegisters_Write(0x16, 2, AddrShow, dataAry, "总压校准");
             }
         }
@@ -642,8 +642,8 @@ namespace BMS.WinForm
                 byte[] dataAry = new byte[4];
                 dataAry[0] = 0xAA;
                 dataAry[1] = 0xAA;
-                dataAry[2] = (byte)((ushort)(addrVal) >> 8);
-                dataAry[3] = (byte)((ushort)(addrVal));
+                dataAry[2] = (byte)(addrVal >> 8);
+                dataAry[3] = (byte)addrVal;
                 ManualRegisters_Write(0x18, 2, AddrShow, dataAry, "充电校准");
             }
         }
@@ -670,8 +670,8 @@ namespace BMS.WinForm
                 byte[] dataAry = new byte[4];
                 dataAry[0] = 0xAA;
                 dataAry[1] = 0xAA;
-                dataAry[2] = (byte)((ushort)(addrVal) >> 8);
-                dataAry[3] = (byte)((ushort)(addrVal));
+                dataAry[2] = (byte)(addrVal >> 8);
+                dataAry[3] = (byte)addrVal;
                 ManualRegisters_Write(0x1A, 2, AddrShow, dataAry, "放电校准");
             }
         }
@@ -785,12 +785,12 @@ namespace BMS.WinForm
                             ushort fullData = (ushort)(fullDbVal);
                             ushort desData = (ushort)(desDbVal);
                             byte[] dataAry = new byte[6];
-                            dataAry[0] = (byte)((ushort)(reData) >> 8);
-                            dataAry[1] = (byte)((ushort)(reData));
-                            dataAry[2] = (byte)((ushort)(fullData) >> 8);
-                            dataAry[3] = (byte)((ushort)(fullData));
-                            dataAry[4] = (byte)((ushort)(desData) >> 8);
-                            dataAry[5] = (byte)((ushort)(desData));
+                            dataAry[0] = (byte)(reData >> 8);
+                            dataAry[1] = (byte)reData;
+                            dataAry[2] = (byte)(fullData >> 8);
+                            dataAry[3] = (byte)fullData;
+                            dataAry[4] = (byte)(desData >> 8);
+                            dataAry[5] = (byte)desData;
                             ManualRegisters_Write(0x32, 3, AddrShow, dataAry, "容量设置");
                         }
                     }
@@ -829,8 +829,8 @@ namespace BMS.WinForm
             byte[] dataAry = new byte[4];
             dataAry[0] = 0xAA;
             dataAry[1] = 0xAA;
-            dataAry[2] = (byte)((ushort)(addrVal) >> 8);
-            dataAry[3] = (byte)((ushort)(addrVal));
+            dataAry[2] = (byte)(addrVal >> 8);
+            dataAry[3] = (byte)addrVal;
             ManualRegisters_Write(0x1E, 2, AddrShow, dataAry, "限流启动电流");
         }
 
@@ -879,8 +879,8 @@ namespace BMS.WinForm
                 byte[] dataAry = new byte[4];
                 dataAry[0] = 0xAA;
                 dataAry[1] = 0xAA;
-                dataAry[2] = (byte)((ushort)(val) >> 8);
-                dataAry[3] = (byte)((ushort)(val));
+                dataAry[2] = (byte)(val >> 8);
+                dataAry[3] = (byte)val;
                 ManualRegisters_Write(0x1C, 2, AddrShow, dataAry, "零点电流校准");
             }
         }
@@ -889,7 +889,7 @@ namespace BMS.WinForm
         private void btnCycle_Click(object sender, EventArgs e)
         {
             ushort val;
-            if (!ushort.TryParse(numericUpDown2.Value.ToString() ?? "", out val))
+            if (!ushort.TryParse(numericUpDown2.Value.ToString(), out val))
             {
                 winBase.WaitingShowThenClose(ImgType.Warning, LanPg.GetTextById(666.7, "输入有误"), 1000);
             }
@@ -898,8 +898,8 @@ namespace BMS.WinForm
                 byte[] dataAry = new byte[4];
                 dataAry[0] = 0xAA;
                 dataAry[1] = 0xAA;
-                dataAry[2] = (byte)((ushort)(val) >> 8);
-                dataAry[3] = (byte)((ushort)(val));
+                dataAry[2] = (byte)(val >> 8);
+                dataAry[3] = (byte)val;
                 ManualRegisters_Write(0x20, 2, AddrShow, dataAry, "循环次数");
             }
         }
@@ -1007,7 +1007,7 @@ namespace BMS.WinForm
                 cmbxShi.Items.Clear();
                 for (int i = 5; i <= 16; i++)
                 {
-                    cmbxShi.Items.Add(i.ToString() ?? "");
+                    cmbxShi.Items.Add(i.ToString());
                 }
                 cmbxShi.SelectedIndex = -1;
                 cmbxShi.Enabled = true;

@@ -116,7 +116,7 @@ namespace BMS.WinForm
                 // shows as 2500.
                 PubicMethod.SetControlText(txtRemaining, !isCommSuccess ? "--" : monitorInfo_UI.RemainingCapacity != null ? ((monitorInfo_UI.RemainingCapacity.Value * 1000).ToString()) : "");
                 PubicMethod.SetControlText(txtFull, !isCommSuccess ? "--" : monitorInfo_UI.FullChargedCapacity != null ? ((monitorInfo_UI.FullChargedCapacity.Value * 1000).ToString()) : "");
-                PubicMethod.SetControlText(txtCycle, !isCommSuccess ? "--" : monitorInfo_UI.CycleCount.ToString() ?? "");
+                PubicMethod.SetControlText(txtCycle, !isCommSuccess ? "--" : monitorInfo_UI.CycleCount.ToString());
 
 
 

@@ -766,7 +766,7 @@ namespace BMS.WinForm
 								{
 									store.CellTempDic.Add(j, 0.0);
 								}
-								store.CellTempDic[j] = (double)cellTemp * 0.1;
+								store.CellTempDic[j] = cellTemp * 0.1;
 							}
 						}
 						StoreFormat(store);

@@ -99,7 +99,7 @@ namespace BMS.WinForm
                             MonitorInfo_temp_Dic[address].VoltsDic.Add(cellno1, null);
                         }
                         ushort cv = (ushort)((entity.FrameBytes[recps1] << 8) + entity.FrameBytes[recps2]);
-                        MonitorInfo_temp_Dic[address].VoltsDic[cellno1] = cv >= 0xffff ? (double?)null : (double?)cv;
+                        MonitorInfo_temp_Dic[address].VoltsDic[cellno1] = cv >= 0xffff ? null : (double?)cv;
                     }
                     else if (ii >= 187 && ii <= 194)
                     {
@@ -183,7 +183,7 @@ namespace BMS.WinForm
                             MonitorInfo_temp_Dic[address].VoltsDic.Add(cellno, null);
                         }
                         ushort cv = (ushort)((entity.FrameBytes[recps1] << 8) + entity.FrameBytes[recps2]);
-                        MonitorInfo_temp_Dic[address].VoltsDic[cellno] = cv >= 0xffff ? (double?)null : (double?)cv;
+                        MonitorInfo_temp_Dic[address].VoltsDic[cellno] = cv >= 0xffff ? null : (double?)cv;
                     }
                     else if (ii >= 352 && ii <= 375)
                     {
@@ -282,8 +282,8 @@ namespace BMS.WinForm
                                 MonitorInfo_temp_Dic[address].SystemStatusByte_Hi = entity.FrameBytes[recps1];
                                 // Bit 1 of the low byte is the charge switch and bit 2 is the
                                 // discharge switch. Has_Load comes from the high byte.
-                                MonitorInfo_temp_Dic[address].IsChargeMosOn = (entity.FrameBytes[recps2] & 0x02) == 0x02 ? true : false;
-                                MonitorInfo_temp_Dic[address].IsDischargeMosOn = (entity.FrameBytes[recps2] & 0x04) == 0x04 ? true : false;
+                                MonitorInfo_temp_Dic[address].IsChargeMosOn = (entity.FrameBytes[recps2] & 0x02) == 0x02;
+                                MonitorInfo_temp_Dic[address].IsDischargeMosOn = (entity.FrameBytes[recps2] & 0x04) == 0x04;
                                 MonitorInfo_temp_Dic[address].Has_Load = (entity.FrameBytes[recps1] & PubicMethod.BitDic[4]) == PubicMethod.BitDic[4];
                                 break;
                             case 141:
@@ -750,7 +750,7 @@ namespace BMS.WinForm
             string res = "";
             // Only bit 4 of the low byte is reported here. It adds the localised text with the
             // given default.
-            if ((byteLw & (byte)16) == 16)
+            if ((byteLw & 16) == 16)
             {
                 res = LanPg.GetTextById(158.2, "充电器反接", null) + ",";
             }

@@ -434,7 +434,7 @@ namespace BMS.WinForm
                 // The limit-current start list holds 1 to 200.
                 for (var i = 1; i <= 200; i++)
                 {
-                    cmbxLimitCurrStart.Items.Add(i.ToString() ?? "");
+                    cmbxLimitCurrStart.Items.Add(i.ToString());
                 }
                 #region 绘制界面
 

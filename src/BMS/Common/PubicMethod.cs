@@ -589,8 +589,8 @@ namespace BMS.Common
                 int Spare = 100 - iVal;
                 // Columns 1 and 2 are replaced and not created, so the panel must already have at
                 // least three column styles.
-                tbpnl.ColumnStyles[1] = new System.Windows.Forms.ColumnStyle(SizeType.Percent, (float)iVal);
-                tbpnl.ColumnStyles[2] = new System.Windows.Forms.ColumnStyle(SizeType.Percent, (float)Spare);
+                tbpnl.ColumnStyles[1] = new System.Windows.Forms.ColumnStyle(SizeType.Percent, iVal);
+                tbpnl.ColumnStyles[2] = new System.Windows.Forms.ColumnStyle(SizeType.Percent, Spare);
             }
         }
 
