@@ -407,7 +407,7 @@ namespace BMS.WinForm
             // Address 255 resets every known address from 0 to 64 to Init.
             if (addr == 255)
             {
-                for (byte i = 0; i < 65; i++)
+                for (byte i = 0; i < AddrCount; i++)
                 {
                     if (this.MonitorInfo_Ui_Dic.TryGetValue(i, out var info))
                     {
@@ -424,15 +424,15 @@ namespace BMS.WinForm
                 }
                 switch (type)
                 {
-                    case -1://初始化
+                    case CommunicationStatus.Init://初始化
                         this.MonitorInfo_Ui_Dic[addr].TimeOutCount = 0;
                         this.MonitorInfo_Ui_Dic[addr].CommStatus = CommunicationStatus.Init;
                         break;
-                    case 0://正常
+                    case CommunicationStatus.Normal://正常
                         this.MonitorInfo_Ui_Dic[addr].TimeOutCount = 0;
                         this.MonitorInfo_Ui_Dic[addr].CommStatus = CommunicationStatus.Normal;
                         break;
-                    case 1://超时
+                    case CommunicationStatus.Timeout://超时
                         this.MonitorInfo_Ui_Dic[addr].TimeOutCount++;
                         // Count is capped at 88 so repeated timeouts cannot overflow.
                         if (this.MonitorInfo_Ui_Dic[addr].TimeOutCount > 88)
@@ -546,7 +546,7 @@ namespace BMS.WinForm
                                 continue;
                             }
                         }
-                        UpdateCommunicationStatus(this.MonitorSenderInfo.CmdAdr, 0);
+                        UpdateCommunicationStatus(this.MonitorSenderInfo.CmdAdr, CommunicationStatus.Normal);
                         break;
                     }
                     if (!this.IsMonitoring)
@@ -560,7 +560,7 @@ namespace BMS.WinForm
                     }
                     else
                     {
-                        UpdateCommunicationStatus(this.MonitorSenderInfo.CmdAdr, 1);
+                        UpdateCommunicationStatus(this.MonitorSenderInfo.CmdAdr, CommunicationStatus.Timeout);
                         // Two consecutive misses give up on this address and move to the next; a
                         // single miss retries the same part.
                         if (this.MonitorInfo_Ui_Dic[this.MonitorSenderInfo.CmdAdr].TimeOutCount >= 2)

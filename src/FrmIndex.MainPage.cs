@@ -442,7 +442,7 @@ namespace BMS.WinForm
 
             // Addresses run from 0 to 64 inclusive, which makes 65 entries. The combo item index
             // therefore equals the address, and cmbxAdrFrom_SelectedIndexChanged relies on that.
-            for (int i = 0; i <= 64; i++)
+            for (int i = 0; i < AddrCount; i++)
             {
                 MonitorInfo_Ui_Dic.Add(i, new MontorRecInfo_Ui());
                 MonitorInfo_temp_Dic.Add(i, new MontorRecInfo_Ui());
@@ -806,7 +806,7 @@ namespace BMS.WinForm
             // below, equals From and To can never be below From.
             cmbxAdrTo.SelectedIndex = -1;
             cmbxAdrTo.Items.Clear();
-            for (int i = from; i <= 64; i++)
+            for (int i = from; i < AddrCount; i++)
             {
                 cmbxAdrTo.Items.Add(i + "");
             }
