@@ -644,8 +644,8 @@ namespace BMS.WinForm
                 bool bCRC = calcCrc == PubicMethod.GetCRC16_Calc(entity.FrameBytes, (ushort)(length - 2));//CRC不通过
                 if (!bCRC) return;
                 int index = 0;
-                byte ADR = entity.FrameBytes[index++];
-                byte CID2 = entity.FrameBytes[index++];
+                byte address = entity.FrameBytes[index++];
+                byte funcCode = entity.FrameBytes[index++];
 
                 switch (entity.CmdType)
                 {
@@ -655,7 +655,7 @@ namespace BMS.WinForm
                     case CmdType.Manual:
                         // Manual replies are parsed only for read and write-multiple codes and
                         // their exception forms.
-                        if (CID2 == 0X03 || CID2 == 0X83 || CID2 == 0X10 || CID2 == 0X90)
+                        if (funcCode == 0X03 || funcCode == 0X83 || funcCode == 0X10 || funcCode == 0X90)
                         {
                             AnalysisManual(entity);
                         }

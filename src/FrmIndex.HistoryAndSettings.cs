@@ -71,7 +71,7 @@ namespace BMS.WinForm
                         PubicMethod.SetControlEnabled(btnReadStorePause, true);
                         // The read count starts at 0 so the completion message shows only rows
                         // read in this pass.
-                        SoterHasReadCount = 0;
+                        StoreHasReadCount = 0;
                         PubicMethod.SetControlEnabled(btnSaveStore,false);
                         PubicMethod.SetControlEnabled(btnStoreRemove,false);
 
@@ -81,7 +81,7 @@ namespace BMS.WinForm
                     }
                     finally
                     {
-                        SoterHasReadCount = 0;
+                        StoreHasReadCount = 0;
                         PubicMethod.SetControlEnabled(btnReadStorePause, false);
                         PubicMethod.SetControlEnabled(btnReadStore, true);
                         PubicMethod.SetControlEnabled(btnSaveStore, true);
@@ -129,7 +129,7 @@ namespace BMS.WinForm
                     StorePauseEvent.WaitOne();
                     if (IsStoreReRead)
                     {
-                        SoterHasReadCount = 0;
+                        StoreHasReadCount = 0;
                         rowdIndex = 0;
                         IsStoreReRead = false;
                     }
@@ -150,8 +150,8 @@ namespace BMS.WinForm
                         if (rec.RecCode == 6)
                         {
                             Thread.Sleep(1300);//模拟正常数据响应时间
-                            string swap = string.Format("  ({0})", SoterHasReadCount);
-                            winBase.WaitingShowThenClose(ImgType.Ok, LanPg.GetTextById(660.1, "读取完成") + swap, 2000);
+                            string countText = string.Format("  ({0})", StoreHasReadCount);
+                            winBase.WaitingShowThenClose(ImgType.Ok, LanPg.GetTextById(660.1, "读取完成") + countText, 2000);
                             Thread.Sleep(2000);
                             return;
                         }
@@ -463,13 +463,13 @@ namespace BMS.WinForm
 
                     // Name holds the dictionary key used to match on import; Text holds the label
                     // only for readability.
-                    XmlAttribute name0 = xmlDoc.CreateAttribute("Name");
-                    name0.Value = kv.Key;
-                    node.Attributes.Append(name0);
+                    XmlAttribute nameAttribute = xmlDoc.CreateAttribute("Name");
+                    nameAttribute.Value = kv.Key;
+                    node.Attributes.Append(nameAttribute);
 
-                    XmlAttribute name1 = xmlDoc.CreateAttribute("Text");
-                    name1.Value = kv.Value.lbl.Text;
-                    node.Attributes.Append(name1);
+                    XmlAttribute textAttribute = xmlDoc.CreateAttribute("Text");
+                    textAttribute.Value = kv.Value.lbl.Text;
+                    node.Attributes.Append(textAttribute);
 
                 }
 
@@ -813,8 +813,8 @@ namespace BMS.WinForm
 
         private void btnTfrom_set_Click(object sender, EventArgs e)
         {
-            DateTime cs;
-            if (!DateTime.TryParse(txtTfrom.Text, out cs))
+            DateTime time;
+            if (!DateTime.TryParse(txtTfrom.Text, out time))
             {
                 txtTfrom.BackColor = Color.Red;
                 winBase.WaitingShowThenClose(ImgType.Warning, LanPg.GetTextById(666.7, "输入有误"), 2000);
@@ -825,12 +825,12 @@ namespace BMS.WinForm
             byte[] sendArr = new byte[6];
             // The start time goes to three registers from 0x35, packed like the device clock with
             // year-2000, so years outside 2000 to 2255 wrap.
-            sendArr[0] = (byte)(cs.Year - 2000);
-            sendArr[1] = (byte)cs.Month;
-            sendArr[2] = (byte)cs.Day;
-            sendArr[3] = (byte)cs.Hour;
-            sendArr[4] = (byte)cs.Minute;
-            sendArr[5] = (byte)cs.Second;
+            sendArr[0] = (byte)(time.Year - 2000);
+            sendArr[1] = (byte)time.Month;
+            sendArr[2] = (byte)time.Day;
+            sendArr[3] = (byte)time.Hour;
+            sendArr[4] = (byte)time.Minute;
+            sendArr[5] = (byte)time.Second;
             ManualRegisters_Write(startAddr, 3, AddrShow, sendArr, "起始时间");
         }
 
@@ -843,8 +843,8 @@ namespace BMS.WinForm
 
         private void btnTto_set_Click(object sender, EventArgs e)
         {
-            DateTime cs;
-            if (!DateTime.TryParse(txtTto.Text, out cs))
+            DateTime time;
+            if (!DateTime.TryParse(txtTto.Text, out time))
             {
                 txtTto.BackColor = Color.Red;
                 winBase.WaitingShowThenClose(ImgType.Warning, LanPg.GetTextById(666.7, "输入有误"), 2000);
@@ -854,12 +854,12 @@ namespace BMS.WinForm
             const ushort startAddr = 0x0038;
             byte[] sendArr = new byte[6];
             // The end time goes to three registers from 0x38 in the same format as the start time.
-            sendArr[0] = (byte)(cs.Year - 2000);
-            sendArr[1] = (byte)cs.Month;
-            sendArr[2] = (byte)cs.Day;
-            sendArr[3] = (byte)cs.Hour;
-            sendArr[4] = (byte)cs.Minute;
-            sendArr[5] = (byte)cs.Second;
+            sendArr[0] = (byte)(time.Year - 2000);
+            sendArr[1] = (byte)time.Month;
+            sendArr[2] = (byte)time.Day;
+            sendArr[3] = (byte)time.Hour;
+            sendArr[4] = (byte)time.Minute;
+            sendArr[5] = (byte)time.Second;
             ManualRegisters_Write(startAddr, 3, AddrShow, sendArr, "结束时间");
         }
 
@@ -871,8 +871,8 @@ namespace BMS.WinForm
 
         private void btnTintvl_set_Click(object sender, EventArgs e)
         {
-            ushort wzqj;
-            if (!ushort.TryParse(txtInterval.Text, out wzqj))
+            ushort interval;
+            if (!ushort.TryParse(txtInterval.Text, out interval))
             {
                 txtInterval.BackColor = Color.Red;
                 winBase.WaitingShowThenClose(ImgType.Warning, LanPg.GetTextById(666.7, "输入有误"), 2000);
@@ -882,8 +882,8 @@ namespace BMS.WinForm
             const ushort startAddr = 0x003b;
             byte[] sendArr = new byte[2];
             // The interval is one register, high byte first: 300 becomes 0x01, 0x2C.
-            sendArr[0] = (byte)(wzqj >> 8);
-            sendArr[1] = (byte)(wzqj & 0xff);
+            sendArr[0] = (byte)(interval >> 8);
+            sendArr[1] = (byte)(interval & 0xff);
             ManualRegisters_Write(startAddr, 1, AddrShow, sendArr, "记录间隔");
 
         }

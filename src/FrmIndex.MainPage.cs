@@ -571,11 +571,11 @@ namespace BMS.WinForm
 
         private void tbpnlbtn_Click(object sender, EventArgs e)
         {
-            Control csd = sender as Control;
-            if (csd == null)
+            Control ctrl = sender as Control;
+            if (ctrl == null)
                 return;
 
-            string name = csd.Name;
+            string name = ctrl.Name;
 
             // The page number is the last character of the control name. This only works for the
             // single-digit names 1 to 9, and a non-digit ending throws.

@@ -159,7 +159,7 @@ namespace BMS.WinForm
 						if (logIndex < 0)
 						{
 							logIndex = register - 2000;
-							SoterHasReadCount = logIndex;
+							StoreHasReadCount = logIndex;
 						}
 						if (!blockData.ContainsKey("LOG"))
 						{

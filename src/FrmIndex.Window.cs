@@ -141,7 +141,7 @@ namespace BMS.WinForm
 
         #region 方法
 
-        private int SoterHasReadCount = 0;
+        private int StoreHasReadCount = 0;
         private bool _isFirstMaxValOfCycle = true;
         private HandshakeStatus MyHandShakeStatus = HandshakeStatus.None;
         private readonly string[] chars =

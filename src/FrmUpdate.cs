@@ -162,14 +162,14 @@ namespace BMS.WinForm
                 PubicMethod.SetListBoxAdd(lstMsg, str);
 
                 List<byte> SendData3 = new List<byte> { cmdAddrInt, 0x10, 0x80, 0x0C, 0x00, 0x02, 0x04 };
-                byte[] byte_fileNameInt = new byte[4];
+                byte[] fileLengthBytes = new byte[4];
                 // The file length is sent as 4 bytes, most significant first. For example, 1000
                 // bytes (0x3E8) becomes 00 00 03 E8.
-                byte_fileNameInt[0] = ((byte)((BinFileLeng >> 24) & 0xFF));
-                byte_fileNameInt[1] = ((byte)((BinFileLeng >> 16) & 0xFF));
-                byte_fileNameInt[2] = ((byte)((BinFileLeng >> 8) & 0xFF));
-                byte_fileNameInt[3] = ((byte)(BinFileLeng & 0xFF));
-                SendData3.AddRange(byte_fileNameInt);
+                fileLengthBytes[0] = ((byte)((BinFileLeng >> 24) & 0xFF));
+                fileLengthBytes[1] = ((byte)((BinFileLeng >> 16) & 0xFF));
+                fileLengthBytes[2] = ((byte)((BinFileLeng >> 8) & 0xFF));
+                fileLengthBytes[3] = ((byte)(BinFileLeng & 0xFF));
+                SendData3.AddRange(fileLengthBytes);
 
                 uint crc3 = PubicMethod.GetCRC16_Calc(SendData3.ToArray(), (ushort)SendData3.Count);
                 SendData3.Add((byte)(crc3 & 0xFF));
